@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+namespace MultiWebSearch
+{
+    static class WebPagesManager
+    {
+        public const string pattern = "fraza";
+        public static string GetPageAdress(string address)
+        {
+            int offset = address.IndexOf(".", 0);
+            int length = address.IndexOf("/", offset);
+            if (length == -1) length = address.Length;
+            
+            System.Text.StringBuilder strb = new System.Text.StringBuilder();
+            strb.Append(address, offset + 1, length - offset - 1);
+            return strb.ToString();
+        }
+        public static string ToSearchURL(string url, string searchingPhrase)
+        {
+            // Replaces every occurrence of "fraza", including any inside the site's own address,
+            // and the phrase is inserted as given, with no URL escaping.
+            return url.Replace(pattern, searchingPhrase);
+        }
+        public static List<WebPage> webPagesBitTorrent = new List<WebPage>();
+        public static List<WebPage> webPagesEdonkey = new List<WebPage>();
+
+    }
+
+    public class WebPage
+    {
+        public string name;
+        public string url;
+        public bool isChecked;
+        public WebPage(string name, string url, bool isEnable)
+        {
+            this.name = name;
+            this.url = url;
+            this.isChecked = isEnable;
+        }
+    }
+
+}
