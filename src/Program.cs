@@ -1,7 +1,29 @@
+using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace MultiWebSearch
 {
+    static class Program
+    {
+        /// <summary>
+        /// Główny punkt wejścia programu.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            ProgramSettings.ReadSettings();
+            WebPagesManager.webPagesBitTorrent = Xml.GetWebPages("BitTorrent");
+            WebPagesManager.webPagesEdonkey = Xml.GetWebPages("Edonkey");
+            if (!ProgramSettings.internetExplorer) ProgramSettings.InstallControl();
+
+            Application.Run(new MainForm());
+        }
+    }
+
     static class WebPagesManager
     {
         public const string pattern = "fraza";
