@@ -296,6 +296,15 @@ namespace MultiWebSearch
                 sessionComboBox.Items.Add(session.GetAttribute("name"));
         }
 
+        // Bieżący adres strony karty, a gdy przeglądarka go jeszcze nie zna, adres, pod który kartę otwarto
+        private static string GetPageUrl(TabPage tab)
+        {
+            MozillaBrowser gecko = tab.Controls[0] as MozillaBrowser;
+            if (gecko != null) return gecko.LocationURL;
+            Uri url = ((WebBrowser)tab.Controls[0]).Url;
+            return url != null ? url.ToString() : (string)tab.Tag;
+        }
+
         private void saveSessionButton_Click(object sender, EventArgs e)
         {
             XmlDocument xmldoc = Xml.LoadXmlFile(Xml.sessionsFileName);
@@ -309,7 +318,7 @@ namespace MultiWebSearch
             {
                 XmlElement page = xmldoc.CreateElement("Page");
                 page.SetAttribute("title", tab.Text);
-                page.SetAttribute("url", (string)tab.Tag);
+                page.SetAttribute("url", GetPageUrl(tab));
                 session.AppendChild(page);
             }
             xmldoc.DocumentElement.AppendChild(session);

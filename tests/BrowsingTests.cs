@@ -71,6 +71,10 @@ namespace MultiWebSearch.Tests
                 form.refreshButton.PerformClick();
                 form.stopButton.PerformClick();
 
+                form.sessionComboBox.Text = "details";
+                form.saveSessionButton.PerformClick();
+                Assert.Contains("url=\"http://www.torrent-finder.example/details/1\"", System.IO.File.ReadAllText("Sessions.xml"));
+
                 form.closePageButton.PerformClick();
                 Assert.Equal(new[] { "bitsearch.example", "edonkey-links.example" },
                     form.tabControl.TabPages.Cast<TabPage>().Select(tab => tab.Text));
