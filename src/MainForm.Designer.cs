@@ -199,7 +199,6 @@ namespace MultiWebSearch
             this.transparencyMenuItem.CheckOnClick = true;
             this.transparencyMenuItem.Name = "transparencyMenuItem";
             this.transparencyMenuItem.Text = "Przezroczystość";
-            this.transparencyMenuItem.CheckedChanged += new System.EventHandler(this.transparencyMenuItem_CheckedChanged);
             // 
             // transparencyComboBox
             // 
@@ -212,7 +211,6 @@ namespace MultiWebSearch
             "50"});
             this.transparencyComboBox.Name = "transparencyComboBox";
             this.transparencyComboBox.ToolTipText = "Krycie okna w procentach";
-            this.transparencyComboBox.SelectedIndexChanged += new System.EventHandler(this.transparencyComboBox_SelectedIndexChanged);
             // 
             // helpMenuItem
             // 

@@ -33,6 +33,9 @@ namespace MultiWebSearch
 
             transparencyComboBox.SelectedItem = ProgramSettings.transparency.ToString();
             transparencyMenuItem.Checked = ProgramSettings.transparencyOn;
+            // Zdarzenia podpięte dopiero teraz, by wczytanie ustawień nie zapisywało ich z powrotem do pliku
+            transparencyComboBox.SelectedIndexChanged += transparencyComboBox_SelectedIndexChanged;
+            transparencyMenuItem.CheckedChanged += transparencyMenuItem_CheckedChanged;
             ApplyTransparency();
             ShowEngine();
 
