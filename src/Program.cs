@@ -40,8 +40,8 @@ namespace MultiWebSearch
         public static string ToSearchURL(string url, string searchingPhrase)
         {
             // Replaces every occurrence of "fraza", including any inside the site's own address,
-            // and the phrase is inserted as given, with no URL escaping.
-            return url.Replace(pattern, searchingPhrase);
+            // with the phrase escaped for use in a URL.
+            return url.Replace(pattern, Uri.EscapeDataString(searchingPhrase));
         }
         public static List<WebPage> webPagesBitTorrent = new List<WebPage>();
         public static List<WebPage> webPagesEdonkey = new List<WebPage>();

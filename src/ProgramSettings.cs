@@ -114,9 +114,9 @@ namespace MultiWebSearch
             try
             {
                 // If the key is missing, OpenSubKey returns null and Close throws, which the catch
-                // turns into false. Opening for writing also fails without write access to
-                // LocalMachine, and that too reports false.
-                RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\Mozilla ActiveX Control v1.7.12", true);
+                // turns into false. The key is opened read-only, so users without write access to
+                // LocalMachine see the control too.
+                RegistryKey reg = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\Mozilla ActiveX Control v1.7.12");
                 reg.Close();
             }
             catch { return false; }

@@ -25,12 +25,12 @@ namespace MultiWebSearch.Tests
         {
             RunProgram(form =>
             {
-                form.searchTextBox.Text = "ubuntu";
+                form.searchTextBox.Text = "rock & roll";
                 form.searchButton.PerformClick();
 
                 Assert.Equal(new[] { "torrent-finder.example", "bitsearch.example", "edonkey-links.example" },
                     form.tabControl.TabPages.Cast<TabPage>().Select(tab => tab.Text));
-                Assert.Equal("http://www.bitsearch.example/find/ubuntu", form.tabControl.TabPages[1].Tag);
+                Assert.Equal("http://www.torrent-finder.example/search?q=rock%20%26%20roll", form.tabControl.TabPages[0].Tag);
                 Assert.IsType<WebBrowser>(form.tabControl.TabPages[0].Controls[0]);
             });
         }
