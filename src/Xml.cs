@@ -110,14 +110,14 @@ namespace MultiWebSearch
          if (xmldoc != null)
          {
             // Zmienne do sprawdzenia
-            XmlNode xmlNodes = xmldoc.DocumentElement;
+            XmlNode xmlNode = xmldoc.DocumentElement;
 
             // Sprawdź każdą sieć
-            foreach (XmlElement xEle01 in xmlNodes)
+            foreach (XmlElement networkElement in xmlNode)
             {
                // Dla każdego elementu sprawdź czy strona o danej nazwie istnieje
-               foreach (XmlElement xEle02 in xEle01.ChildNodes)
-                  if (xEle02.Name == eleName) return true;
+               foreach (XmlElement pageElement in networkElement.ChildNodes)
+                  if (pageElement.Name == eleName) return true;
             }
 
             // Element nie istnieje
