@@ -30,11 +30,11 @@ namespace MultiWebSearch
         public static string GetPageAdress(string address)
         {
             int offset = address.IndexOf(".", 0);
-            int length = address.IndexOf("/", offset);
-            if (length == -1) length = address.Length;
+            int end = address.IndexOf("/", offset);
+            if (end == -1) end = address.Length;
             
             System.Text.StringBuilder strb = new System.Text.StringBuilder();
-            strb.Append(address, offset + 1, length - offset - 1);
+            strb.Append(address, offset + 1, end - offset - 1);
             return strb.ToString();
         }
         public static string ToSearchURL(string url, string searchingPhrase)
